@@ -7,7 +7,7 @@ run() { (cd /tmp && MONO_IOMAP=all timeout 30 mono $B/Launcher.exe); }
 # True when the launcher shows a dialog and, once it is closed, exits 0.
 dialog() { run & w=$(timeout 20 xdotool search --sync --name '^OK$') && xdotool mousemove --window $w 5 5 click 1 && wait $!; }
 rm -rf $B/软件本体 && cp -r stubs/软件本体 $B/
-run; sleep 1
+ok run; sleep 1
 ok [ "$(cat $W/started.txt)" = "$W" ]
 rm -f $W/started.txt; chmod -x $W/胖头鱼.exe
 ok dialog; ok [ ! -e $W/started.txt ]
